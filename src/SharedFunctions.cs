@@ -21,7 +21,7 @@ namespace PrilaRix
             {
                 // Port 25 with SSL enabled below; the server must accept STARTTLS on that port or
                 // Send throws.
-                SmtpClient client = new SmtpClient("smtp.live.com", 25);
+                SmtpClient client = new SmtpClient(Environment.GetEnvironmentVariable("SMTP_HOST") ?? "smtp.live.com", 25);
                 
                 NetworkCredential SMTPUserInfo = new NetworkCredential("sender@mail.example", "SMTP_PASSWORD");
                 MailMessage mail = new MailMessage();

@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
 
 namespace PrilaRix.IExtensions
 {
@@ -48,7 +49,7 @@ namespace PrilaRix.IExtensions
         {
             // The date is logged as text in a fixed 24-hour, culture-independent pattern, e.g.
             // "2020-03-05 14:07:09".
-            return new ErrorLogging.DLogOrder { id = o.id, Reference = o.Reference, Date = o.Invoice_Date.ToString("yyyy-MM-dd HH:mm:ss") };
+            return new ErrorLogging.DLogOrder { id = o.id, Reference = o.Reference, Date = o.Invoice_Date.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture) };
         }
         #endregion
 
