@@ -21,18 +21,19 @@ namespace PrilaRix
             {
                 // Port 25 with SSL enabled below; the server must accept STARTTLS on that port or
                 // Send throws.
-                SmtpClient client = new SmtpClient(Environment.GetEnvironmentVariable("SMTP_HOST") ?? "smtp.live.com", 25);
-                
-                NetworkCredential SMTPUserInfo = new NetworkCredential("sender@mail.example", "SMTP_PASSWORD");
-                MailMessage mail = new MailMessage();
-                mail.From = new MailAddress("sender@mail.example");
-                // The recipient defaults to a fixed notify address when none is passed.
-                mail.To.Add(ToEmai);
-                mail.Subject = subject;
-                mail.Body = Message;
-                client.Credentials = SMTPUserInfo;
-                client.EnableSsl = true;
-                client.Send(mail);
+                using (SmtpClient client = new SmtpClient(Environment.GetEnvironmentVariable("SMTP_HOST") ?? "smtp.live.com", 25))
+                using (MailMessage mail = new MailMessage())
+                {
+                    NetworkCredential SMTPUserInfo = new NetworkCredential("sender@mail.example", "SMTP_PASSWORD");
+                    mail.From = new MailAddress("sender@mail.example");
+                    // The recipient defaults to a fixed notify address when none is passed.
+                    mail.To.Add(ToEmai);
+                    mail.Subject = subject;
+                    mail.Body = Message;
+                    client.Credentials = SMTPUserInfo;
+                    client.EnableSsl = true;
+                    client.Send(mail);
+                }
             }
             catch (Exception ex)
             {

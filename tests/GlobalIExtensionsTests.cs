@@ -27,14 +27,18 @@ namespace Shared.Tests
         }
 
         [Fact]
-        public void CloneGivesNewDefaultInstance()
+        public void CloneCopiesObjectAndConcreteList()
         {
             Item source = new Item { Name = "Lamp" };
+            List<Item> list = new List<Item> { source };
 
             Item copy = source.Clone();
+            List<Item> listCopy = list.Clone();
 
             Assert.NotSame(source, copy);
-            Assert.Null(copy.Name);
+            Assert.Equal("Lamp", copy.Name);
+            Assert.Equal("Lamp", Assert.Single(listCopy).Name);
+            Assert.NotSame(source, listCopy[0]);
         }
 
         [Fact]

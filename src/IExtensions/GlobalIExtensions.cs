@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Globalization;
+using Newtonsoft.Json;
 
 namespace PrilaRix.IExtensions
 {
@@ -10,12 +11,11 @@ namespace PrilaRix.IExtensions
     {
 
         /// <summary>
-        /// Returns a new default instance of T, not a copy of source; T needs a public
-        /// parameterless constructor.
+        /// Returns a deep copy of source, made by a JSON round trip of its public members.
         /// </summary>
         public static T Clone<T>(this T source)
         {
-            return Activator.CreateInstance<T>();
+            return JsonConvert.DeserializeObject<T>(JsonConvert.SerializeObject(source));
         }
 
         /// <summary>
