@@ -35,7 +35,7 @@ namespace PrilaRix
                     client.Send(mail);
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 // Rethrows without losing the stack trace; the caller must handle SMTP and address
                 // errors.
